@@ -1,0 +1,57 @@
+using System;
+using System.Windows.Forms;
+using System.ComponentModel;
+
+public class NonActivatingButton : Button
+{
+    private IContainer components = null;
+
+    public NonActivatingButton()
+    {
+        InitializeComponent();
+    }
+
+    public NonActivatingButton(IContainer container)
+    {
+        container.Add(this);
+
+        InitializeComponent();
+    }
+
+    protected override CreateParams CreateParams
+    {
+       get
+        {
+            CreateParams cp = base.CreateParams;
+            cp.ExStyle |= 0x08000000;    // WS_EX_NOACTIVATE
+            cp.Parent = IntPtr.Zero;
+            return cp;
+        }
+    }
+
+    public void ShowWithoutActivation()
+    {
+        if (this.Handle == IntPtr.Zero)
+        {
+          CreateControl();
+        } 
+         NativeMethods.SetParent(this.Handle, (IntPtr)0);
+        NativeMethods.ShowWindow(this.Handle, 4);
+
+          this.Visible = true;
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && (components != null))
+        {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+    private void InitializeComponent()
+    {
+        components = new Container();
+    }
+}

@@ -1,0 +1,12 @@
+namespace PhraseEditor
+{
+    /// <summary>
+    /// Holds no state, and its constructor does nothing.
+    /// </summary>
+    public class PhraseDBService
+    {
+        public PhraseDBService(){
+
+        }
+    }
+}

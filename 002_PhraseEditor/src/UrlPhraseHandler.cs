@@ -1,0 +1,56 @@
+using System;
+using System.Text;
+using System.Web;
+using System.Windows.Forms;
+
+using PhraseEditor;
+
+class UrlPhraseHandler
+{
+    public static void HandleUrl(String deepLink)
+    {
+        do
+        {
+            if (!deepLink.StartsWith("ykeykey://"))
+                break;
+            
+            string query = HttpUtility.UrlDecode(deepLink, Encoding.GetEncoding("utf-8"));
+            query = query.Substring(10); // strip "ykeykey://", just keep the query part.
+            query = query.Replace("/", String.Empty);
+
+            String[] splitQuery = query.Split(new Char[] {'_'});
+            int numberOfTokens = splitQuery.Length;
+
+            if (numberOfTokens < 2)
+            {
+                // add new phrase only
+                
+                string phrase = EditorForm.ValidatedString(query);
+                if (phrase.Length != 0)
+                {
+                    PhraseDBService.AddNewRow(phrase);
+                    PhraseDBService.Save();
+                    MessageBox.Show("Add new phrase: " + phrase);
+                }
+            }
+            else if (numberOfTokens == 2)
+            {
+                // add new phrase and reading
+                String phrase = EditorForm.ValidatedString(splitQuery[0]);
+                String reading = splitQuery[1];
+
+                char[] delimiter = { ',' };
+                String[] readings = reading.Split(delimiter);
+
+                if (phrase.Length == readings.Length)
+                {
+                    PhraseDBService.AddNewRow(phrase);
+                    int row = PhraseDBService.NumberOfRow()-1;
+                    PhraseDBService.SetPhraseAtRow(phrase, row);
+                    PhraseDBService.SetNewReadingForPhraseAtRow(reading, row);
+                    PhraseDBService.Save();
+                }
+            }
+        } while (false);
+    }
+}
