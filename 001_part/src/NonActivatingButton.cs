@@ -35,8 +35,8 @@ public class NonActivatingButton : Button
         {
           CreateControl();
         } 
-         NativeMethods.SetParent(this.Handle, (IntPtr)0);
-        NativeMethods.ShowWindow(this.Handle, 4);
+         WinappiApi.SetParent(this.Handle, (IntPtr)0);
+        WinappiApi.ShowWindow(this.Handle, 4);
 
           this.Visible = true;
     }

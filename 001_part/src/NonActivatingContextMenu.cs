@@ -45,8 +45,8 @@ public class NonActivatingContextMenu : System.Windows.Forms.ContextMenuStrip
 			CreateControl ();
 		}
 
-		NativeMethods.SetParent (this.Handle, (IntPtr)0);
-		NativeMethods.ShowWindow (this.Handle, 4);
+		WinappiApi.SetParent (this.Handle, (IntPtr)0);
+		WinappiApi.ShowWindow (this.Handle, 4);
 
 		this.Visible = true;
 
