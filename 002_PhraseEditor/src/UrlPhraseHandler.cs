@@ -36,21 +36,32 @@ class UrlPhraseHandler
             else if (numberOfTokens == 2)
             {
                 // add new phrase and reading
-                String phrase = EditorForm.ValidatedString(splitQuery[0]);
-                String reading = splitQuery[1];
-
-                char[] delimiter = { ',' };
-                String[] readings = reading.Split(delimiter);
-
-                if (phrase.Length == readings.Length)
+                if (AddPhraseAndReading(splitQuery[0], splitQuery[1]))
                 {
-                    PhraseDBService.AddNewRow(phrase);
-                    int row = PhraseDBService.NumberOfRow()-1;
-                    PhraseDBService.SetPhraseAtRow(phrase, row);
-                    PhraseDBService.SetNewReadingForPhraseAtRow(reading, row);
                     PhraseDBService.Save();
                 }
             }
         } while (false);
+    }
+
+    /// <summary>
+    /// Adds the validated phrase with its readings, one a character, joined by commas; false,
+    /// and nothing added, when their numbers differ.
+    /// </summary>
+    public static bool AddPhraseAndReading(String text, String reading)
+    {
+        String phrase = EditorForm.ValidatedString(text);
+
+        char[] delimiter = { ',' };
+        String[] readings = reading.Split(delimiter);
+
+        if (phrase.Length != readings.Length)
+            return false;
+
+        PhraseDBService.AddNewRow(phrase);
+        int row = PhraseDBService.NumberOfRow()-1;
+        PhraseDBService.SetPhraseAtRow(phrase, row);
+        PhraseDBService.SetNewReadingForPhraseAtRow(reading, row);
+        return true;
     }
 }

@@ -307,6 +307,8 @@ namespace PhraseEditor
             // 
             // u_dataGridView
             // 
+            this.u_dataGridView.AllowUserToAddRows = false;
+            this.u_dataGridView.AllowUserToDeleteRows = false;
             this.u_dataGridView.AllowUserToResizeRows = false;
             this.u_dataGridView.AutoGenerateColumns = false;
             this.u_dataGridView.BackgroundColor = System.Drawing.SystemColors.Control;
@@ -363,6 +365,7 @@ namespace PhraseEditor
             // phraseDataColumn
             // 
             this.phraseDataColumn.ColumnName = "Phrase";
+            this.phraseDataColumn.DefaultValue = "";
             // 
             // readingDataColumn
             // 
@@ -484,7 +487,7 @@ namespace PhraseEditor
 
         private void EditReadingForRow(int row)
         {
-            if (row >= phraseDataSet.Tables[0].Rows.Count || 
+            if (row >= PhraseDBService.NumberOfRow() || 
                 row < 0)
                 return;
 
@@ -584,6 +587,10 @@ namespace PhraseEditor
         #region toolstrip buttons event handlers
         private void AddNewPhraseToolStripButtonOnClick(object sender, EventArgs e)
         {
+            // an empty row for the new phrase, unless one is left from the last Add
+            if (phraseDataSet.Tables[0].Rows.Count == PhraseDBService.NumberOfRow())
+                phraseDataSet.Tables[0].Rows.Add(phraseDataSet.Tables[0].NewRow());
+
             int lastRow = u_dataGridView.RowCount-1;
             u_dataGridView.CurrentCell = u_dataGridView.Rows[lastRow].Cells[0];
             u_dataGridView.BeginEdit(true);
@@ -606,7 +613,7 @@ namespace PhraseEditor
                 do
                 {
                     int rowIndex = rows[i].Index;
-                    u_dataGridView.Rows.RemoveAt(rowIndex);
+                    phraseDataSet.Tables[0].Rows.RemoveAt(rowIndex);
                     PhraseDBService.DeleteRow(rowIndex);
                     --i;
                 } while(--count > 0);
@@ -621,7 +628,7 @@ namespace PhraseEditor
             if (dataRow != null)
             {
                 int row = dataRow.Index;
-                if (row < phraseDataSet.Tables[0].Rows.Count)
+                if (row < PhraseDBService.NumberOfRow())
                 {
                     u_dataGridView.CurrentCell = u_dataGridView.Rows[row].Cells[0];
                     u_dataGridView.BeginEdit(true);
@@ -635,7 +642,7 @@ namespace PhraseEditor
             if (dataRow != null)
             {
                 int row = dataRow.Index;
-                if (row < phraseDataSet.Tables[0].Rows.Count)
+                if (row < PhraseDBService.NumberOfRow())
                 {
                     u_dataGridView.EndEdit();
                     this.EditReadingForRow(row);
@@ -671,16 +678,15 @@ namespace PhraseEditor
 
                     MessageBox.Show(this, text, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
-                    if (row >= PhraseDBService.NumberOfRow())
-                    {
-                        u_dataGridView.Rows.RemoveAt(row);
-                    }
-                    else
+                    // a new row goes when its edit ends (DataGridViewCellEndEdit)
+                    if (row < PhraseDBService.NumberOfRow())
                     {
                         KeyValuePair<string, string> rowData = PhraseDBService.DataAtRow(row);
                         DataGridViewRow rowPhraseReading = u_dataGridView.Rows[row];
+                        this.isInitializing = true;
                         rowPhraseReading.Cells[0].Value = rowData.Key;
                         rowPhraseReading.Cells[1].Value = rowData.Value;
+                        this.isInitializing = false;
                     }
                 }
                 else
@@ -693,9 +699,13 @@ namespace PhraseEditor
                     PhraseDBService.SetPhraseAtRow(validatedString, row);
                     string readingString = PhraseDBService.ReadingsForCharacter(validatedString)[0];
 
+                    PhraseDBService.SetNewReadingForPhraseAtRow(readingString, row);
+
                     DataGridViewRow rowPhraseReading = u_dataGridView.Rows[row];
+                    this.isInitializing = true;
                     rowPhraseReading.Cells[0].Value = validatedString;
                     rowPhraseReading.Cells[1].Value = readingString;
+                    this.isInitializing = false;
                 }
             }
             else if (columnName.Equals("u_readingDataGridViewTextBoxColumn"))
@@ -755,7 +765,7 @@ namespace PhraseEditor
                 row = dataRow.Index;
             }
             
-            if (row >= phraseDataSet.Tables[0].Rows.Count)
+            if (row >= PhraseDBService.NumberOfRow())
             {
                 u_removeToolStripButton.Enabled = false;
                 u_editPhraseToolStripButton.Enabled = false;
@@ -792,7 +802,7 @@ namespace PhraseEditor
             if (dataRow != null)
                 row = dataRow.Index;
 
-            if (row >= phraseDataSet.Tables[0].Rows.Count)
+            if (row >= PhraseDBService.NumberOfRow())
             {
                 // this is an empty row
                 // disable edit reading tool strip buttons
@@ -817,6 +827,13 @@ namespace PhraseEditor
 
             u_cutToolStripMenuItem.Enabled = false;
             u_pasteToolStripMenuItem.Enabled = false;
+
+            // a new row that was not stored goes
+            if (e.RowIndex >= PhraseDBService.NumberOfRow())
+                phraseDataSet.Tables[0].Rows.RemoveAt(e.RowIndex);
+
+            // the toolstrip buttons follow the row that is current now
+            this.DataGridViewSelectionChanged(sender, e);
         }
         #endregion
 
