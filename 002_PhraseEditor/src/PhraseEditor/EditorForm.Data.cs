@@ -23,8 +23,8 @@ namespace PhraseEditor
         }
 
         /// <summary>
-        /// Reads "phrase reading" lines, as Export writes them, and adds each as a link with a
-        /// reading is added; other lines are skipped.
+        /// Reads "phrase reading" lines, as Export writes them, and adds each phrase with its
+        /// readings as a ykeykey:// link does; other lines are skipped.
         /// </summary>
         private void ImportMenuItemOnClick(object sender, EventArgs e)
         {
