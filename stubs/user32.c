@@ -1,5 +1,5 @@
-/* Stand-in for Windows' user32 on X11: ShowWindow and SetParent act on the X window behind a
- * WinForms handle, found by walking up to the window that sits directly under the root. */
+/* Stand-in for Windows' user32 on X11: ShowWindow and SetParent act on the X window that holds
+ * the window a WinForms handle names (under Mono a control has an outer and an inner window). */
 #include <X11/Xlib.h>
 
 static Display *display(void)
@@ -21,18 +21,10 @@ static Window parent_of(Display *d, Window w, Window *root)
     return parent;
 }
 
-static Window toplevel(Display *d, Window w)
-{
-    Window root, parent;
-    while ((parent = parent_of(d, w, &root)) && parent != root)
-        w = parent;
-    return w;
-}
-
 int ShowWindow(void *hwnd, int command)
 {
     Display *d = display();
-    Window w = toplevel(d, (Window)hwnd);
+    Window root, w = parent_of(d, (Window)hwnd, &root);
     XWindowAttributes attributes;
     int was_visible = XGetWindowAttributes(d, w, &attributes) && attributes.map_state != IsUnmapped;
     if (command == 0)
@@ -46,7 +38,7 @@ int ShowWindow(void *hwnd, int command)
 void *SetParent(void *hwnd, void *new_parent)
 {
     Display *d = display();
-    Window w = toplevel(d, (Window)hwnd), root, child;
+    Window root, child, w = parent_of(d, (Window)hwnd, &root);
     Window old = parent_of(d, w, &root);
     Window target = new_parent ? (Window)new_parent : root;
     int x, y;

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -21,6 +22,23 @@ public class ImeControlsTests
     static bool Mapped(Control control)
     {
         return WinappiApi.ShowWindow(control.Handle);
+    }
+
+    [DllImport("libX11")] static extern IntPtr XOpenDisplay(IntPtr name);
+    [DllImport("libX11")] static extern int XQueryTree(IntPtr display, IntPtr window, out IntPtr root, out IntPtr parent, out IntPtr children, out uint count);
+    static readonly IntPtr display = XOpenDisplay(IntPtr.Zero);
+
+    static IntPtr ParentOf(IntPtr window, out IntPtr root)
+    {
+        XQueryTree(display, window, out root, out IntPtr parent, out _, out _);
+        return parent;
+    }
+
+    // Under Mono each control's Handle is an inner X window; the window holding it is a mapped child of the root.
+    static bool MappedTopLevel(Control control)
+    {
+        IntPtr outer = ParentOf(control.Handle, out IntPtr root);
+        return ParentOf(outer, out _) == root && Mapped(control);
     }
 
     [Fact]
@@ -100,7 +118,7 @@ public class ImeControlsTests
             foreach (Control control in new Control[] { menu, contextMenu, button })
             {
                 Assert.True(control.Visible);
-                Assert.True(Mapped(control));
+                Assert.True(MappedTopLevel(control));
             }
         }
     }
