@@ -30,8 +30,8 @@ public class KeypadButton : System.Windows.Forms.Button
 	{
 		base.OnPaint (e);
 
-		Font f = new Font (Js.ENG ("ᒪᓛᓒᓊᓕ"), 6f);
-		Font candidateFont = new Font (Js.ENG ("ᒹᒶᓒᓗᓐᒵᓒᒾ"), 8f);
+		using Font f = new Font (Js.ENG ("ᒪᓛᓒᓊᓕ"), 6f);
+		using Font candidateFont = new Font (Js.ENG ("ᒹᒶᓒᓗᓐᒵᓒᒾ"), 8f);
 		Graphics g = e.Graphics;
 
 		g.DrawString (PrimaryText, f, Brushes.Green, new PointF (3f, 3f));

@@ -24,6 +24,7 @@ public class NonActivatingButton : Button
         {
             CreateParams cp = base.CreateParams;
             cp.ExStyle |= 0x08000000;    // WS_EX_NOACTIVATE
+            cp.Style = (cp.Style & ~0x40000000) | unchecked((int)0x80000000);    // WS_POPUP, not WS_CHILD: it has no parent
             cp.Parent = IntPtr.Zero;
             return cp;
         }

@@ -49,19 +49,20 @@ public class ScreenBoundForm : Form
             // same as last setting don't do anything
             return;
         }
-        // Negative coordinates are pulled to zero before the edge checks.
-        if (x < 0) {
-            x = 0;
-        }
-        if (y < 0) {
-            y = 0;
-        }
         Screen screen;
         if (Screen.AllScreens.Length == 1) {
             screen = Screen.PrimaryScreen;
         } else {
             // The screen is chosen from the requested point, not the clamped one.
             screen = Screen.FromPoint(newLocation);
+        }
+        // A point left of or above the screen is pulled to its edge (0 on the primary screen) before
+        // the other edge checks.
+        if (x < screen.Bounds.Left) {
+            x = screen.Bounds.Left;
+        }
+        if (y < screen.Bounds.Top) {
+            y = screen.Bounds.Top;
         }
         // A point at or past the right edge lands 10 pixels inside it, e.g. right 1920 and x 2000
         // give 1910.
@@ -89,6 +90,10 @@ public class ScreenBoundForm : Form
             cp.ExStyle |= WS_EX_NOACTIVATE;
             return cp;
         }
+    }
+    protected override bool ShowWithoutActivation
+    {
+        get { return true; }
     }
     public void ShowWithoutFocus()
     {
