@@ -218,6 +218,14 @@ public class PhraseEditorTests : IDisposable
 
             Assert.Equal(new[] { "銀行 yin2,hang2", "中國 zhong1,guo2" }, Phrases());
             Assert.Equal(Phrases(), Grid(editor));
+
+            // a cleared phrase cell, which the grid commits as DBNull: said once, and the row keeps its phrase
+            using (Answers answers = new Answers(Press("OK"), Press("OK")))
+            {
+                Get<DataGridView>(editor, "u_dataGridView").Rows[1].Cells[0].Value = DBNull.Value;
+                Assert.Single(answers.Answered);
+            }
+            Assert.Equal(Phrases(), Grid(editor));
         }
     }
 

@@ -508,6 +508,7 @@ namespace PhraseEditor
             }
 
             readingsForm.ShowDialog();
+            readingsForm.Dispose();
         }
         #endregion
 
@@ -580,8 +581,8 @@ namespace PhraseEditor
         }
         private void AboutMenuItemOnClick(object sender, EventArgs e)
         {
-            Form form = new AboutForm();
-            form.ShowDialog();
+            using (Form form = new AboutForm())
+                form.ShowDialog();
         }
 
         #region toolstrip buttons event handlers
@@ -662,7 +663,7 @@ namespace PhraseEditor
             if (columnName.Equals("u_phraseDataGridViewTextBoxColumn"))
             {
                 int row = e.RowIndex;
-                String phraseString = (String)u_dataGridView.Rows[row].Cells[0].Value;
+                String phraseString = u_dataGridView.Rows[row].Cells[0].Value as String;
                 String validatedString = EditorForm.ValidatedString(phraseString);
                 validatedString = EditorForm.ValidatedString(validatedString);
 
