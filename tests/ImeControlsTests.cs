@@ -21,7 +21,7 @@ public class ImeControlsTests
     // The X window is mapped: ShowWindow answers whether it was visible, and shows it again.
     static bool Mapped(Control control)
     {
-        return WinappiApi.ShowWindow(control.Handle);
+        return WinApi.ShowWindow(control.Handle);
     }
 
     [DllImport("libX11")] static extern IntPtr XOpenDisplay(IntPtr name);
@@ -92,7 +92,7 @@ public class ImeControlsTests
             RunOnAnotherThread(keypad.Redraw);
 
             RunOnAnotherThread(keypad.HideWindow);
-            Assert.False(WinappiApi.ShowWindow(keypad.Handle, 0));
+            Assert.False(WinApi.ShowWindow(keypad.Handle, 0));
             RunOnAnotherThread(keypad.HideSafely);
             Assert.False(keypad.Visible);
 

@@ -30,11 +30,11 @@ public class KeypadButton : System.Windows.Forms.Button
 	{
 		base.OnPaint (e);
 
-		using Font f = new Font (Js.ENG ("ᒪᓛᓒᓊᓕ"), 6f);
+		using Font primaryFont = new Font (Js.ENG ("ᒪᓛᓒᓊᓕ"), 6f);
 		using Font candidateFont = new Font (Js.ENG ("ᒹᒶᓒᓗᓐᒵᓒᒾ"), 8f);
 		Graphics g = e.Graphics;
 
-		g.DrawString (PrimaryText, f, Brushes.Green, new PointF (3f, 3f));
+		g.DrawString (PrimaryText, primaryFont, Brushes.Green, new PointF (3f, 3f));
 		g.DrawString (SecondaryText, candidateFont, Brushes.Black, new PointF (8f, 8f));
 	}
 }

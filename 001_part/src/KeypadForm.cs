@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using System.ComponentModel;
-using System.Xml.Serialization;
 
 
 public class KeypadForm : ScreenBoundForm

@@ -45,8 +45,8 @@ public class NonActivatingContextMenu : System.Windows.Forms.ContextMenuStrip
 			CreateControl ();
 		}
 
-		WinappiApi.SetParent (this.Handle, (IntPtr)0);
-		WinappiApi.ShowWindow (this.Handle, 4);
+		WinApi.SetParent (this.Handle, IntPtr.Zero);
+		WinApi.ShowWindow (this.Handle);
 
 		this.Visible = true;
 

@@ -52,8 +52,8 @@ public class NonActivatingMenu : ToolStripDropDownMenu
         if (this.Handle == IntPtr.Zero) {
             this.CreateControl(); // forces handle creation without setting them visible (unlike Show)
         }
-        WinappiApi.SetParent(this.Handle, System.IntPtr.Zero);
-        WinappiApi.ShowWindow(this.Handle, 4);
+        WinApi.SetParent(this.Handle, System.IntPtr.Zero);
+        WinApi.ShowWindow(this.Handle);
         this.Visible = true;
     }
 }

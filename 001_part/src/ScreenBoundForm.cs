@@ -67,8 +67,7 @@ public class ScreenBoundForm : Form
         // A point at or past the right edge lands 10 pixels inside it, e.g. right 1920 and x 2000
         // give 1910.
         if (x >= screen.WorkingArea.Right) {
-            Rectangle workArea = screen.WorkingArea;
-            x = workArea.Right - 10;
+            x = screen.WorkingArea.Right - 10;
         }
         if (y >= screen.WorkingArea.Bottom) {
             y = screen.WorkingArea.Bottom - 10;
@@ -106,7 +105,7 @@ public class ScreenBoundForm : Form
         base.Show();
         // If Show left the form hidden, the window is shown natively instead.
         if (!Visible) {
-            WinappiApi.ShowWindow(Handle);
+            WinApi.ShowWindow(Handle);
         }
         this.Visible = true;
     }
@@ -116,7 +115,7 @@ public class ScreenBoundForm : Form
             this.Invoke(new MethodInvoker(HideWindow));
             return;
         }
-        WinappiApi.ShowWindow(Handle, 0);
+        WinApi.ShowWindow(Handle, 0);
     }
     public void Redraw()
     {

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 /// <summary>
 ///     Windows' user32 calls that show and place windows
 /// </summary>
-static class WinappiApi
+static class WinApi
 {
     const int SW_SHOWNOACTIVATE = 4;
 
