@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace PhraseEditor
@@ -81,7 +80,7 @@ namespace PhraseEditor
         /// 
         /// Clean up any resources being used.
         /// 
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        protected override void Dispose(bool disposing)
         {
             // The base Dispose runs in the finally block, so it still happens if releasing the
             // components container throws; the finalizer path skips the container.
@@ -103,10 +102,9 @@ namespace PhraseEditor
         }
         private void DisposeInternal()
         {
-            Container container = this.components;
-            if (container != null)
+            if (this.components != null)
             {
-                container.Dispose();
+                this.components.Dispose();
             }
         }
         #endregion

@@ -214,13 +214,13 @@ namespace PhraseEditor
             // 
             this.u_cutToolStripMenuItem.Name = "u_cutToolStripMenuItem";
             resources.ApplyResources(this.u_cutToolStripMenuItem, "u_cutToolStripMenuItem");
-            this.u_cutToolStripMenuItem.Click += new System.EventHandler(this.TextBoxCutOnclick);
+            this.u_cutToolStripMenuItem.Click += new System.EventHandler(this.TextBoxCutOnClick);
             // 
             // u_copyToolStripMenuItem
             // 
             this.u_copyToolStripMenuItem.Name = "u_copyToolStripMenuItem";
             resources.ApplyResources(this.u_copyToolStripMenuItem, "u_copyToolStripMenuItem");
-            this.u_copyToolStripMenuItem.Click += new System.EventHandler(this.TextBoxCopyOnclick);
+            this.u_copyToolStripMenuItem.Click += new System.EventHandler(this.TextBoxCopyOnClick);
             // 
             // u_pasteToolStripMenuItem
             // 
@@ -406,7 +406,7 @@ namespace PhraseEditor
             this.Controls.Add(this.u_menu);
             this.MainMenuStrip = this.u_menu;
             this.Name = "EditorForm";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MyFormFormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.EditorFormFormClosing);
             this.u_menu.ResumeLayout(false);
             this.u_menu.PerformLayout();
             this.u_toolStrip.ResumeLayout(false);
@@ -514,7 +514,7 @@ namespace PhraseEditor
 
         #region menu item event handlers
         /***** cut/copy/paste/delete *****/
-        private void TextBoxCutOnclick(object sender, EventArgs e)
+        private void TextBoxCutOnClick(object sender, EventArgs e)
         {
             TextBox tb = this.ActiveControl as TextBox;
             if (tb != null)
@@ -522,7 +522,7 @@ namespace PhraseEditor
                 tb.Cut();
             }
         }
-        private void TextBoxCopyOnclick(object sender, EventArgs e)
+        private void TextBoxCopyOnClick(object sender, EventArgs e)
         {   
             TextBox tb = this.ActiveControl as TextBox;
             if (tb != null)
@@ -665,7 +665,6 @@ namespace PhraseEditor
                 int row = e.RowIndex;
                 String phraseString = u_dataGridView.Rows[row].Cells[0].Value as String;
                 String validatedString = EditorForm.ValidatedString(phraseString);
-                validatedString = EditorForm.ValidatedString(validatedString);
 
                 if (validatedString.Length == 0)
                 {
@@ -838,7 +837,7 @@ namespace PhraseEditor
         }
         #endregion
 
-        private void MyFormFormClosing(object sender, FormClosingEventArgs e)
+        private void EditorFormFormClosing(object sender, FormClosingEventArgs e)
         {
             // force to save data
             PhraseDBService.Save();
